@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Castle.DynamicProxy;
-using gdclient;
 using MessageDef;
 using Xunit;
 
